@@ -122,6 +122,7 @@ public class LoadData : MonoBehaviour
         GameData.Upgrade000Amount = PlayerPrefs.GetInt("UPGRADE000AMOUNT");
         GameData.Upgrade001Amount = PlayerPrefs.GetInt("UPGRADE001AMOUNT");
         GameData.Upgrade002Amount = PlayerPrefs.GetInt("UPGRADE002AMOUNT");
+        GameData.Upgrade003Amount = PlayerPrefs.GetInt("UPGRADE003AMOUNT");
 
         GameData.UpgradeHelmetWoodenHelmet = PlayerPrefs.GetInt("UPGRADEHELMETWOODENHELMET");
         GameData.UpgradeHelmetGreatJagrasHelmet = PlayerPrefs.GetInt("UPGRADEHELMETGREATJAGRASHELMET");
@@ -147,7 +148,7 @@ public class LoadData : MonoBehaviour
         GameData.UpgradeArmorKuluYaKuArmor = PlayerPrefs.GetInt("UPGRADEARMORKULUYAKUARMOR");
         GameData.UpgradeArmorIronArmor = PlayerPrefs.GetInt("UPGRADEARMORIRONARMOR");
         GameData.UpgradeArmorQukeiQukeiArmor = PlayerPrefs.GetInt("UPGRADEARMORQUKEIQUKEIARMOR");
-        GameData.UpgradeArmorCopperArmor = PlayerPrefs.GetInt("UPGRADEARMORCOPPErARMOR");
+        GameData.UpgradeArmorCopperArmor = PlayerPrefs.GetInt("UPGRADEARMORCOPPERARMOR");
         GameData.UpgradeArmorResiothArmor = PlayerPrefs.GetInt("UPGRADEARMORRESIOTHARMOR");
 
         GameData.UpgradeShoesWoodenShoes = PlayerPrefs.GetInt("UPGRADESHOESWOODENSHOES");
@@ -333,8 +334,7 @@ public class LoadData : MonoBehaviour
         GameData.UnlockedShoesCopperShoes = int.Parse(savedvalues[85]);
         GameData.UnlockedShoesResiothShoes = int.Parse(savedvalues[86]);
 
-        // Indices 87 to 90 hold four generic upgrade amounts (000 to 003). This is one more than
-        // LoadAllData reads from local prefs, which pushes every later index up by one.
+        // Indices 87 to 90 hold the four generic upgrade amounts (000 to 003).
         GameData.Upgrade000Amount = int.Parse(savedvalues[87]);
         GameData.Upgrade001Amount = int.Parse(savedvalues[88]);
         GameData.Upgrade002Amount = int.Parse(savedvalues[89]);
