@@ -55,7 +55,7 @@ namespace UnityEngine
     public class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool activeSelf = true;
+        public bool activeSelf { get; internal set; } = true;
         internal bool keptOnLoad;
         internal bool isAsset;
         public Transform transform { get; }
