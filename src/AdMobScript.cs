@@ -83,17 +83,21 @@ public class AdMobScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Runs again after every close, and each call adds the four handlers once more to the same
-    /// shared instance.
+    /// Runs again after every close; each call takes the four handlers off the shared instance
+    /// before adding them, so each is subscribed once.
     /// </summary>
     void RequestRewardBasedVideo()
     {
         string adUnitId = "ca-app-pub-0000000000000000/1111111111";
 
         //Add the event to the reward based videos
+        rewardBasedVideo.OnAdLoaded -= HandleRewardBasedVideoLoaded;
         rewardBasedVideo.OnAdLoaded += HandleRewardBasedVideoLoaded;
+        rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
         rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
+        rewardBasedVideo.OnAdClosed -= HandleRewardBasedVideoClosed;
         rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
+        rewardBasedVideo.OnAdLeavingApplication -= HandleRewardBasedVideoLeftApplication;
         rewardBasedVideo.OnAdLeavingApplication += HandleRewardBasedVideoLeftApplication;
 
         //Load the Request
