@@ -31,6 +31,7 @@ public class UICountDownTimer : MonoBehaviour
     {        
         // Each call restarts from 350 seconds, one decrement per second.
         RewardedAppCountdownLength = 350;
+        StopCoroutine("LoseRewardedAppCountdownTime");
         StartCoroutine("LoseRewardedAppCountdownTime");
         GameObject.Find("UIRewardedAdButton").GetComponent<UnityEngine.UI.Button>().interactable = false;
     }
