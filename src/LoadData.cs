@@ -207,16 +207,15 @@ public class LoadData : MonoBehaviour
 
         Debug.Log("Array has " + savedvalues.Length + " Entries!");
 
-        // A string with fewer than 10 entries is treated as having no usable cloud data, and the
-        // local state is reset to defaults under the name "Player".
+        // A string with fewer than 10 entries is treated as having no usable cloud data: the local
+        // state is reset to defaults under the name "Player", and nothing is read from the string.
         if (savedvalues.Length < 10)
         {
             ResetData.ResetAllData("Player");
             Debug.Log("Savedata created");
+            return;
         }
 
-        // These logs index 0 to 2 directly, so they also rely on the string having at least three
-        // entries.
         Debug.Log("FirstTime: " + savedvalues[0]);
         Debug.Log("PlayerName: " + savedvalues[1]);
         Debug.Log("PlayerLevel: " + savedvalues[2]);
