@@ -42,7 +42,7 @@ public class GoogleServicesHandler : MonoBehaviour
     /// </summary>
     public void LoadFromCloud()
     {
-        PlayGamesPlatform.Instance.SavedGame.OpenWithAutomaticConflictResolution(saveName, DataSource.ReadCacheOrNetwork, ConflictResolutionStrategy.UseLongestPlaytime, (SavedGameRequestStatus status, SavedGameMetadata game) => {
+        PlayGamesPlatform.Instance.SavedGame.OpenWithAutomaticConflictResolution(saveName, DataSource.ReadCacheOrNetwork, ConflictResolutionStrategy.UseLongestPlaytime, (SavedGameRequestStatus status, ISavedGameMetadata game) => {
             if (status != SavedGameRequestStatus.Success)
             {
                 Debug.Log("Savegame could not be opened: " + status);
@@ -64,13 +64,13 @@ public class GoogleServicesHandler : MonoBehaviour
     /// </summary>
     public void SaveToCloud(string data)
     {
-        PlayGamesPlatform.Instance.SavedGame.OpenWithAutomaticConflictResolution(saveName, DataSource.ReadCacheOrNetwork, ConflictResolutionStrategy.UseLongestPlaytime, (SavedGameRequestStatus status, SavedGameMetadata game) => {
+        PlayGamesPlatform.Instance.SavedGame.OpenWithAutomaticConflictResolution(saveName, DataSource.ReadCacheOrNetwork, ConflictResolutionStrategy.UseLongestPlaytime, (SavedGameRequestStatus status, ISavedGameMetadata game) => {
             if (status != SavedGameRequestStatus.Success)
             {
                 Debug.Log("Savegame could not be opened: " + status);
                 return;
             }
-            PlayGamesPlatform.Instance.SavedGame.CommitUpdate(game, new SavedGameMetadataUpdate.Builder().Build(), Encoding.UTF8.GetBytes(data), (SavedGameRequestStatus commitStatus, SavedGameMetadata saved) => {
+            PlayGamesPlatform.Instance.SavedGame.CommitUpdate(game, new SavedGameMetadataUpdate.Builder().Build(), Encoding.UTF8.GetBytes(data), (SavedGameRequestStatus commitStatus, ISavedGameMetadata saved) => {
                 Debug.Log("Savegame written: " + commitStatus);
             });
         });

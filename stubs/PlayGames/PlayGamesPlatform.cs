@@ -27,18 +27,23 @@ namespace GooglePlayGames
 
 namespace GooglePlayGames.BasicApi
 {
-    public enum DataSource { ReadCacheOrNetwork, ReadNetworkOnly }
+    public enum DataSource { ReadCacheOrNetwork }
 }
 
 namespace GooglePlayGames.BasicApi.SavedGame
 {
-    public enum SavedGameRequestStatus { Success = 1, InternalError = -2, BadInputError = -4 }
+    public enum SavedGameRequestStatus { Success = 1, BadInputError = -4 }
 
-    public enum ConflictResolutionStrategy { UseLongestPlaytime, UseOriginal, UseUnmerged }
+    public enum ConflictResolutionStrategy { UseLongestPlaytime }
 
-    public class SavedGameMetadata
+    public interface ISavedGameMetadata
     {
-        public string Filename { get; internal set; }
+        string Filename { get; }
+    }
+
+    class SavedGameMetadata : ISavedGameMetadata
+    {
+        public string Filename { get; set; }
     }
 
     public class SavedGameMetadataUpdate
@@ -61,7 +66,7 @@ namespace GooglePlayGames.BasicApi.SavedGame
             }
         }
 
-        public void OpenWithAutomaticConflictResolution(string filename, DataSource source, ConflictResolutionStrategy resolutionStrategy, Action<SavedGameRequestStatus, SavedGameMetadata> callback)
+        public void OpenWithAutomaticConflictResolution(string filename, DataSource source, ConflictResolutionStrategy resolutionStrategy, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
         {
             if (string.IsNullOrEmpty(filename) || filename.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
             {
@@ -74,12 +79,12 @@ namespace GooglePlayGames.BasicApi.SavedGame
             callback(SavedGameRequestStatus.Success, new SavedGameMetadata { Filename = filename });
         }
 
-        public void ReadBinaryData(SavedGameMetadata metadata, Action<SavedGameRequestStatus, byte[]> completedCallback)
+        public void ReadBinaryData(ISavedGameMetadata metadata, Action<SavedGameRequestStatus, byte[]> completedCallback)
         {
             completedCallback(SavedGameRequestStatus.Success, File.ReadAllBytes(Path.Combine(Folder, metadata.Filename)));
         }
 
-        public void CommitUpdate(SavedGameMetadata metadata, SavedGameMetadataUpdate updateForMetadata, byte[] updatedBinaryData, Action<SavedGameRequestStatus, SavedGameMetadata> callback)
+        public void CommitUpdate(ISavedGameMetadata metadata, SavedGameMetadataUpdate updateForMetadata, byte[] updatedBinaryData, Action<SavedGameRequestStatus, ISavedGameMetadata> callback)
         {
             File.WriteAllBytes(Path.Combine(Folder, metadata.Filename), updatedBinaryData);
             callback(SavedGameRequestStatus.Success, metadata);
