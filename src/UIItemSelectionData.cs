@@ -638,7 +638,7 @@ public class UIItemSelectionData : MonoBehaviour
         }
 
         // Shoes follow the same steps as the helmet block. The field is EquippedShoes and the
-        // refresh key is "Shoes", while the list entries use ItemType "Shoe".
+        // refresh key is "Shoe", the same as the list entries' ItemType.
         if (GameData.EquippedShoes != 0)
         {
             Player.GetComponent<PlayerData>().actualShoeID = GameData.EquippedShoes;
@@ -651,7 +651,7 @@ public class UIItemSelectionData : MonoBehaviour
             GameObject.Find(shoeDatabaseScript.FetchShoeById(GameData.EquippedShoes).Title).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.RemoveAllListeners();
             GameObject.Find(shoeDatabaseScript.FetchShoeById(GameData.EquippedShoes).Title).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(GameObject.Find(shoeDatabaseScript.FetchShoeById(GameData.EquippedShoes).Title).GetComponent<UIItemEntryData>().UIUnselectItem);
 
-            GetComponentInParent<UIPlayerData>().RefreshData("Shoes");
+            GetComponentInParent<UIPlayerData>().RefreshData("Shoe");
 
             if (shoeDatabaseScript.FetchShoeById(GameData.EquippedShoes).Rarity == "uncommon")
             {
