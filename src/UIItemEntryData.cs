@@ -137,6 +137,8 @@ public partial class UIItemEntryData : MonoBehaviour
         else
         {
             //Assign Buy Button
+            transform.GetChild(0).GetChild(2).GetChild(1).GetComponent<Button>().onClick.RemoveAllListeners();
+            transform.GetChild(0).GetChild(2).GetChild(2).GetComponent<Button>().onClick.RemoveAllListeners();
             transform.GetChild(0).GetChild(2).GetChild(1).GetComponent<Button>().onClick.AddListener(UIBuyItem);
             transform.GetChild(0).GetChild(2).GetChild(2).GetComponent<Button>().onClick.AddListener(UIBuyItem);
         }
@@ -183,6 +185,8 @@ public partial class UIItemEntryData : MonoBehaviour
         else
         {
             //Assign Buy Button
+            transform.GetChild(0).GetChild(2).GetChild(1).GetComponent<Button>().onClick.RemoveAllListeners();
+            transform.GetChild(0).GetChild(2).GetChild(2).GetComponent<Button>().onClick.RemoveAllListeners();
             transform.GetChild(0).GetChild(2).GetChild(1).GetComponent<Button>().onClick.AddListener(UIBuyItem);
             transform.GetChild(0).GetChild(2).GetChild(2).GetComponent<Button>().onClick.AddListener(UIBuyItem);
         }
@@ -229,6 +233,8 @@ public partial class UIItemEntryData : MonoBehaviour
         else
         {
             //Assign Buy Button
+            transform.GetChild(0).GetChild(2).GetChild(1).GetComponent<Button>().onClick.RemoveAllListeners();
+            transform.GetChild(0).GetChild(2).GetChild(2).GetComponent<Button>().onClick.RemoveAllListeners();
             transform.GetChild(0).GetChild(2).GetChild(1).GetComponent<Button>().onClick.AddListener(UIBuyItem);
             transform.GetChild(0).GetChild(2).GetChild(2).GetComponent<Button>().onClick.AddListener(UIBuyItem);
         }
@@ -275,6 +281,8 @@ public partial class UIItemEntryData : MonoBehaviour
         else
         {
             //Assign Buy Button
+            transform.GetChild(0).GetChild(2).GetChild(1).GetComponent<Button>().onClick.RemoveAllListeners();
+            transform.GetChild(0).GetChild(2).GetChild(2).GetComponent<Button>().onClick.RemoveAllListeners();
             transform.GetChild(0).GetChild(2).GetChild(1).GetComponent<Button>().onClick.AddListener(UIBuyItem);
             transform.GetChild(0).GetChild(2).GetChild(2).GetComponent<Button>().onClick.AddListener(UIBuyItem);
         }
@@ -320,6 +328,8 @@ public partial class UIItemEntryData : MonoBehaviour
         else
         {
             //Assign Buy Button
+            transform.GetChild(0).GetChild(2).GetChild(1).GetComponent<Button>().onClick.RemoveAllListeners();
+            transform.GetChild(0).GetChild(2).GetChild(2).GetComponent<Button>().onClick.RemoveAllListeners();
             transform.GetChild(0).GetChild(2).GetChild(1).GetComponent<Button>().onClick.AddListener(UIBuyItem);
             transform.GetChild(0).GetChild(2).GetChild(2).GetComponent<Button>().onClick.AddListener(UIBuyItem);
         }
