@@ -6,8 +6,8 @@ public partial class UIItemEntryData : MonoBehaviour
 	/// Applies one bought upgrade to the item this entry shows, chosen by ItemType and ItemID.
 	/// UpgradeState is the level being bought, from 1 to 5. It is stored as the new level outright
 	/// rather than added to the old one, and the same number picks which cost tier is charged. Any
-	/// other value matches no branch, so no level is stored and nothing is deducted. The sound and
-	/// panel refreshes at the end still run, and so does the save for the non-helmet types.
+	/// other value matches no branch, so no level is stored and nothing is deducted. The save and
+	/// the item's own panel refresh still run, and so do the sound and stat refreshes at the end.
 	/// </summary>
 	public void UIBuyItemUpgrade(int UpgradeState)
 	{
@@ -175,6 +175,7 @@ public partial class UIItemEntryData : MonoBehaviour
 					GameData.Upgrade003Amount -= helmetDatabaseScript.FetchHelmetById (ItemID).FifthUpgradeCost;
 				}
 			}
+			SaveAllData ();
 			UIHelmetInfo ();
 		}
 		// Same two steps as the helmet path: first the level is stored by title, then the material
@@ -334,6 +335,7 @@ public partial class UIItemEntryData : MonoBehaviour
 			// Runs after both the level and the deduction have been written, so one save covers
 			// both changes. It also runs when nothing matched, saving the unchanged values.
 			SaveAllData ();
+			UIWeaponInfo ();
 		}
 		// Armor follows the same steps: level by exact title, then material by UpgradeItem, then
 		// save.
@@ -489,6 +491,7 @@ public partial class UIItemEntryData : MonoBehaviour
 			// Called only after both GameData writes for the armor, so the saved level and
 			// material amount agree.
 			SaveAllData ();
+			UIArmorInfo ();
 		}
 		// The shoe type string is the singular "Shoe", while the shoe titles below end in "Shoes".
 		if (ItemType == "Shoe") {
@@ -644,13 +647,12 @@ public partial class UIItemEntryData : MonoBehaviour
 			}
 			// Saves once the shoe level and the deducted material are both in GameData.
 			SaveAllData ();
+			UIShoeInfo ();
 		}
 		// GameObject.Find returns only active objects and gives null otherwise, so a missing or
 		// inactive "FXBuySound" makes GetComponent throw, and the refreshes below never run. The
 		// sound plays on every call, even when ItemType or UpgradeState matched nothing.
 		GameObject.Find("FXBuySound").GetComponent<AudioSource>().Play();
-		// Runs for every ItemType, not only weapons.
-		UIWeaponInfo();
 		// All four panels are refreshed whatever type was upgraded, after GameData has been
 		// changed. Each line repeats the Find, so an active "UIDataObject" with a UIPlayerData
 		// component must exist. If the lookup fails, the remaining refreshes are skipped.
