@@ -49,7 +49,8 @@ namespace UnityEngine
 
         public static IReadOnlyList<GameObject> Roots { get { return roots; } }
 
-        /// <summary>One frame: Start of new components, Update, coroutines, then due Destroys.</summary>
+        /// <summary>One frame: Start of new components, Update, coroutines, due Destroys, then Start of
+        /// what this frame made, as Unity starts it before the player can press it.</summary>
         public static void Frame()
         {
             NowMilliseconds += FrameMilliseconds;
@@ -70,6 +71,7 @@ namespace UnityEngine
                 destroyQueue.Remove(due);
                 DestroyNow(due.Key);
             }
+            StartPending();
         }
 
         /// <summary>Lets the given time pass, one frame at a time.</summary>
