@@ -57,7 +57,7 @@ namespace GooglePlayGames.BasicApi.SavedGame
     public class SavedGameClient
     {
         /// <summary>The folder that PLAYGAMES_SAVE_DIR names; by default SavedGames in the user's data folder.</summary>
-        public static string Folder
+        static string Folder
         {
             get
             {

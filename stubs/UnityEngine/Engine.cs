@@ -13,7 +13,7 @@ namespace UnityEngine
     public static class Engine
     {
         // One frame is a tenth of a second on the engine's own clock.
-        public const int FrameMilliseconds = 100;
+        const int FrameMilliseconds = 100;
 
         static readonly List<GameObject> roots = new List<GameObject>();
         static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
@@ -21,7 +21,7 @@ namespace UnityEngine
         static readonly List<KeyValuePair<Object, long>> destroyQueue = new List<KeyValuePair<Object, long>>();
         static readonly Dictionary<int, Action> sceneBuilders = new Dictionary<int, Action>();
 
-        public static long NowMilliseconds { get; private set; }
+        internal static long NowMilliseconds { get; private set; }
         internal static int ActiveScene = -1;
         internal static event Action Resetting;
 
@@ -47,7 +47,7 @@ namespace UnityEngine
             Resetting?.Invoke();
         }
 
-        public static IReadOnlyList<GameObject> Roots { get { return roots; } }
+        internal static IReadOnlyList<GameObject> Roots { get { return roots; } }
 
         /// <summary>One frame: Start of new components, Update, coroutines, due Destroys, then Start of
         /// what this frame made, as Unity starts it before the player can press it.</summary>

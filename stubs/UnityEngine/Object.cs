@@ -61,8 +61,6 @@ namespace UnityEngine
         public Transform transform { get; }
         public GameObject gameObject { get { return this; } }
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             this.name = name;
@@ -143,7 +141,6 @@ namespace UnityEngine
         public override string name { get { return owner.name; } set { owner.name = value; } }
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
         public T GetComponentInParent<T>() { return owner.GetComponentInParent<T>(); }
-        public void SendMessage(string methodName) { owner.SendMessage(methodName); }
     }
 
     public class Transform : Component
@@ -153,7 +150,7 @@ namespace UnityEngine
 
         public Vector3 localPosition { get; set; }
         public int childCount { get { return children.Count; } }
-        public Transform parent { get { return parentTransform; } set { SetParent(value, true); } }
+        public Transform parent { get { return parentTransform; } }
         internal Transform Root { get { return parentTransform == null ? this : parentTransform.Root; } }
 
         public Transform GetChild(int index)

@@ -25,7 +25,7 @@ namespace UnityEngine
         }
 
         /// <summary>The file named by PLAYERPREFS_FILE; by default PlayerPrefs.json in the user's data folder.</summary>
-        public static string FilePath
+        static string FilePath
         {
             get
             {

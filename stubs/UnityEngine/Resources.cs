@@ -68,7 +68,7 @@ namespace UnityEngine
         static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
 
         /// <summary>A component class by its name, from any loaded assembly.</summary>
-        public static Type ComponentType(string name)
+        static Type ComponentType(string name)
         {
             if (!types.TryGetValue(name, out Type type))
             {
