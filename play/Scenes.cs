@@ -88,12 +88,8 @@ namespace Play
             monsterUI.Player = player;
             monsterUI.mobDataObject = mobs;
             windows.MonsterSelectionWindow = Window(canvas, "UIMonsterSelectionWindow", 1500, 0);
-            monsterUI.UIMonsterList = Make(windows.MonsterSelectionWindow, "UIMonsterList");
-            Press(windows.MonsterSelectionWindow, "UICloseButton", () => windows.HideWindow("MonsterSelection"));
-            GameObject info = windows.MonsterInformationWindow = Window(canvas, "UIMonsterInformation", 0, 2000);
-            Label(info, "Header/Title", "");
-            Make(info, "Icon", typeof(Image));
-            Press(info, "UICloseButton", () => windows.HideWindow("MonsterInformation"));
+            monsterUI.UIMonsterList = SelectionList(windows.MonsterSelectionWindow, windows, "Monster");
+            GameObject info = windows.MonsterInformationWindow = InformationWindow(canvas, windows, "Monster");
             Make(info, "Rewards/Experience/Icon", typeof(Image));
             Label(info, "Rewards/Experience/Value", "");
             Make(info, "Rewards/Zenny/Icon", typeof(Image));
@@ -127,46 +123,50 @@ namespace Play
 
             // The five lists and their information windows.
             windows.SkinSelectionWindow = Window(canvas, "UISkinSelectionWindow", 1500, 0);
-            itemUI.UISkinList = Make(windows.SkinSelectionWindow, "UISkinList");
-            Press(windows.SkinSelectionWindow, "UICloseButton", () => windows.HideWindow("SkinSelection"));
-            GameObject skin = windows.SkinInformation = Window(canvas, "UISkinInformation", 0, 2000);
-            Label(skin, "Header/Title", "");
-            Make(skin, "Icon", typeof(Image));
-            Press(skin, "UICloseButton", () => windows.HideWindow("SkinInformation"));
+            itemUI.UISkinList = SelectionList(windows.SkinSelectionWindow, windows, "Skin");
+            GameObject skin = windows.SkinInformation = InformationWindow(canvas, windows, "Skin");
             Label(skin, "Details/Description", "");
             Label(skin, "Details/Loot", "");
             Make(skin, "Frame");
             Make(skin, "Preview", typeof(SpriteRenderer));
 
             windows.HelmetSelectionWindow = Window(canvas, "UIHelmetSelectionWindow", 3000, 0);
-            itemUI.UIHelmetList = GearList(windows.HelmetSelectionWindow, windows, "Helmet");
+            itemUI.UIHelmetList = SelectionList(windows.HelmetSelectionWindow, windows, "Helmet");
             windows.HelmetInformation = GearInformation(canvas, windows, "Helmet");
             windows.WeaponSelectionWindow = Window(canvas, "UIWeaponSelectionWindow", 4500, 0);
-            itemUI.UIWeaponList = GearList(windows.WeaponSelectionWindow, windows, "Weapon");
+            itemUI.UIWeaponList = SelectionList(windows.WeaponSelectionWindow, windows, "Weapon");
             windows.WeaponInformation = GearInformation(canvas, windows, "Weapon");
             windows.ArmorSelectionWindow = Window(canvas, "UIArmorSelectionWindow", 6000, 0);
-            itemUI.UIArmorList = GearList(windows.ArmorSelectionWindow, windows, "Armor");
+            itemUI.UIArmorList = SelectionList(windows.ArmorSelectionWindow, windows, "Armor");
             windows.ArmorInformation = GearInformation(canvas, windows, "Armor");
             windows.ShoeSelectionWindow = Window(canvas, "UIShoeSelectionWindow", 7500, 0);
-            itemUI.UIShoeList = GearList(windows.ShoeSelectionWindow, windows, "Shoe");
+            itemUI.UIShoeList = SelectionList(windows.ShoeSelectionWindow, windows, "Shoe");
             windows.ShoeInformation = GearInformation(canvas, windows, "Shoe");
 
             OptionsCreditsAndSounds(canvas, windows);
         }
 
-        static GameObject GearList(GameObject window, UIWindowButtons windows, string kind)
+        static GameObject SelectionList(GameObject window, UIWindowButtons windows, string kind)
         {
+            GameObject list = Make(window, "UI" + kind + "List");
             Press(window, "UICloseButton", () => windows.HideWindow(kind + "Selection"));
-            return Make(window, "UI" + kind + "List");
+            return list;
         }
 
-        // 0/0 title, 1 icon, 3/0 description, 3/1/3 bonus icon, 5/0/r/0 the five upgrade tiers.
-        static GameObject GearInformation(GameObject canvas, UIWindowButtons windows, string kind)
+        // 0/0 title, 1 icon, 2 close button; the callers add the rest from child 3 on.
+        static GameObject InformationWindow(GameObject canvas, UIWindowButtons windows, string kind)
         {
             GameObject window = Window(canvas, "UI" + kind + "Information", 0, 2000);
             Label(window, "Header/Title", "");
             Make(window, "Icon", typeof(Image));
             Press(window, "UICloseButton", () => windows.HideWindow(kind + "Information"));
+            return window;
+        }
+
+        // 3/0 description, 3/1/3 bonus icon, 5/0/r/0 the five upgrade tiers.
+        static GameObject GearInformation(GameObject canvas, UIWindowButtons windows, string kind)
+        {
+            GameObject window = InformationWindow(canvas, windows, kind);
             Label(window, "Details/Description", "");
             Label(window, "Details/Bonus/Label", "Bonus");
             Make(window, "Details/Bonus/Value");
