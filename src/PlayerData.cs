@@ -93,11 +93,11 @@ public class PlayerData : MonoBehaviour
         UIDataObject.GetComponent<UIPlayerData>().SetData();
     }
     /// <summary>
-    /// At most one level is gained per call. The record for the next level is read before the level
-    /// cap is checked, so that record must exist even at the top level.
+    /// At most one level is gained per call. The level cap is checked before the record for the
+    /// next level is read, since the top level has none.
     /// </summary>
     public void CheckExperience(){        
-        if(playerExperience >= playerLevelDatabaseScript.FetchLevelByLevel(GameData.PlayerLevel + 1).Experience && playerLevel < playerLevelDatabaseScript.levelCount)
+        if(playerLevel < playerLevelDatabaseScript.levelCount && playerExperience >= playerLevelDatabaseScript.FetchLevelByLevel(GameData.PlayerLevel + 1).Experience)
         {
             // Leftover experience carries over; for example 150 against a 100 threshold leaves 50.
             GameData.PlayerExperience = playerExperience - playerLevelDatabaseScript.FetchLevelByLevel(GameData.PlayerLevel + 1).Experience;

@@ -50,8 +50,8 @@ public class UIPlayerData : MonoBehaviour
 		(DiamondBar.transform.GetChild(1).GetComponent<Text>()).text = Player.GetComponent<PlayerData>().playerDiamonds.ToString();
 
 		// The bar shows current experience divided by the Experience required for level
-		// playerLevel + 1.
-		EXPSlider.value = (Player.GetComponent<PlayerData>().playerExperience / Player.GetComponent<PlayerData>().playerLevelDatabaseScript.FetchLevelByLevel(Player.GetComponent<PlayerData>().playerLevel + 1).Experience);
+		// playerLevel + 1; at the top level, which has no next record, it stays empty.
+		EXPSlider.value = Player.GetComponent<PlayerData>().playerLevel < Player.GetComponent<PlayerData>().playerLevelDatabaseScript.levelCount ? (Player.GetComponent<PlayerData>().playerExperience / Player.GetComponent<PlayerData>().playerLevelDatabaseScript.FetchLevelByLevel(Player.GetComponent<PlayerData>().playerLevel + 1).Experience) : 0;
 
         // The first call skips rebuilding because the lists build themselves in their own Start.
         // Later calls rebuild every list so prices and affordability follow the new balances.

@@ -131,4 +131,18 @@ public class FightTests : GameTest
         Run("click UIFightButton", "click Mob(Clone)");
         Assert.Equal("87 / 100", TextOf(Health));
     }
+
+    [Fact]
+    public void AtTheTopLevelTheLootIsAppliedWithoutAnotherLevel()
+    {
+        PlayerPrefs.SetInt("PLAYERLEVEL", 21);
+        Run("click UIStartButton", "click UIFightButton");
+        int experience = Kill().mobLootExperience;
+
+        Run("click LootChest(Clone)");
+
+        Assert.Equal(21, GameData.PlayerLevel);
+        Assert.Equal(experience, GameData.PlayerExperience);
+        Assert.Equal("LV 21", TextOf("UIHeader/UIEXPBar/Bar/Level"));
+    }
 }
