@@ -37,11 +37,15 @@ public partial class UIItemEntryData : MonoBehaviour
         GameObject.Find("UISkinInformation").transform.GetChild(3).GetChild(0).GetComponent<Text>().text = skinDatabaseScript.FetchSkinById(ItemID).Description;
         GameObject.Find("UISkinInformation").transform.GetChild(5).GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Sprites/Player/" + skinDatabaseScript.FetchSkinById(ItemID).Slug + "_Idle00");
 
-        // Skins with ID 1 or 0 get no loot line, so the text keeps whatever it held before. Each
-        // later skin names the mob one ID below it, so skin 4 names mob 3.
+        // Skins with ID 1 or 0 get an empty loot line. Each later skin names the mob one ID below
+        // it, so skin 4 names mob 3.
         if (ItemID > 1)
         {
             GameObject.Find("UISkinInformation").transform.GetChild(3).GetChild(1).GetComponent<Text>().text = mobDatabaseScript.FetchMobById(ItemID - 1).Title + " Loot +100%";
+        }
+        else
+        {
+            GameObject.Find("UISkinInformation").transform.GetChild(3).GetChild(1).GetComponent<Text>().text = "";
         }
     }
 }

@@ -117,4 +117,16 @@ public class EquipmentTests : GameTest
         Assert.Equal("Shoes002_Icon", Find("UIEquippedShoesIcon").GetComponent<Image>().sprite.name);
         Assert.Equal("Unequip", TextOf("Great Kagras Shoes/Entry/Buttons/EquipButton/Label"));
     }
+
+    [Fact]
+    public void TheStandardSkinsInformationHasNoLootLine()
+    {
+        Run("click UIStartButton", "click Great Kagras Skin/Entry/Buttons/InfoButton");
+        Assert.Equal("Great Kagras Loot +100%", TextOf("UISkinInformation/Details/Loot"));
+
+        Run("click Standard Skin/Entry/Buttons/InfoButton");
+
+        Assert.Equal("Standard Skin", TextOf("UISkinInformation/Header/Title"));
+        Assert.Equal("", TextOf("UISkinInformation/Details/Loot"));
+    }
 }
