@@ -280,10 +280,9 @@ public class UIMonsterEntryData : MonoBehaviour
             transform.parent.gameObject.transform.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = "Select";
             transform.parent.gameObject.transform.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().interactable = true;
             transform.parent.gameObject.transform.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.RemoveAllListeners();
-            // The listener looks up the entry through GameData.SelectedMonster when it is clicked,
-            // not when it is added, so it calls UISelectMonster on whichever entry that value
-            // points to at click time.
-            transform.parent.gameObject.transform.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(() => transform.parent.gameObject.transform.GetChild(GameData.SelectedMonster - 1).gameObject.GetComponent<UIMonsterEntryData>().UISelectMonster());
+            // The listener is bound to the previous entry itself when it is added, so a click
+            // selects that entry again.
+            transform.parent.gameObject.transform.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(transform.parent.gameObject.transform.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).gameObject.GetComponent<UIMonsterEntryData>().UISelectMonster);
         }
 
         // GameData.SelectedMonster is set before SaveAllData is called.
