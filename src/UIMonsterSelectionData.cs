@@ -120,9 +120,9 @@ public class UIMonsterSelectionData : MonoBehaviour
         GameObject.Find("ButtonFunctionsObject").GetComponent<Buttons>().actualMobID = GameData.SelectedMonster;
         GameObject.Find("UIMonsterSelectionButton").GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/Icons/Mobs/" + mobDatabaseScript.FetchMobById(GameData.SelectedMonster).Slug + "_Icon");
 
-        // The selected entry's gold button is relabelled "Selected" and disabled. Two monsters
+        // The selected entry's select button is relabelled "Selected" and disabled. Two monsters
         // with the same Title would make this lookup ambiguous.
-        GameObject.Find(mobDatabaseScript.FetchMobById(GameData.SelectedMonster).Title).transform.GetChild(0).GetChild(2).GetChild(1).GetChild(0).GetComponent<Text>().text = ("Selected");
-        GameObject.Find(mobDatabaseScript.FetchMobById(GameData.SelectedMonster).Title).transform.GetChild(0).GetChild(2).GetChild(1).GetComponent<Button>().interactable = false;
+        GameObject.Find(mobDatabaseScript.FetchMobById(GameData.SelectedMonster).Title).transform.GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = ("Selected");
+        GameObject.Find(mobDatabaseScript.FetchMobById(GameData.SelectedMonster).Title).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().interactable = false;
     }
 }
