@@ -14,21 +14,3 @@ namespace Com.Google.Android.Gms.Common.Api
 
     public class GoogleApiClient { }
 }
-
-namespace Com.Google.Android.Gms.Games.Stats
-{
-    public class Stats_LoadPlayerStatsResultObject : Stats_LoadPlayerStatsResult
-    {
-        readonly Status status;
-        readonly PlayerStats playerStats;
-
-        public Stats_LoadPlayerStatsResultObject(Status status, PlayerStats playerStats)
-        {
-            this.status = status;
-            this.playerStats = playerStats;
-        }
-
-        public Status getStatus() { return status; }
-        public PlayerStats getPlayerStats() { return playerStats; }
-    }
-}
