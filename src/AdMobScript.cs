@@ -101,9 +101,9 @@ public class AdMobScript : MonoBehaviour
         rewardBasedVideo.OnAdLeavingApplication += HandleRewardBasedVideoLeftApplication;
 
         //Load the Request
-        AdRequest RequestRewardBasedAds = new AdRequest.Builder().Build();
+        AdRequest request = new AdRequest.Builder().Build();
 
-        rewardBasedVideo.LoadAd(RequestRewardBasedAds, adUnitId);
+        rewardBasedVideo.LoadAd(request, adUnitId);
         // Cleared with each new request so a closed ad without a reward shows no loot list.
         RewardedVideoWatched = false;
 
@@ -122,7 +122,7 @@ public class AdMobScript : MonoBehaviour
     {
         MonoBehaviour.print("HandleRewardBasedVideoClosed event received");
         //If the User finished the ads, then show the loot list with the reward
-        if (RewardedVideoWatched == true)
+        if (RewardedVideoWatched)
         {
             // The loot list is parented under the object named "LevelBackground", which must exist
             // when the ad closes.

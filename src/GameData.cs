@@ -10,7 +10,7 @@ public class GameData : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        DontDestroyOnLoad(this.transform.gameObject);
+        DontDestroyOnLoad(gameObject);
     }
 
     /// <summary>

@@ -167,7 +167,7 @@ public class LoadData : MonoBehaviour
 
         // The handler and its object are cached in static fields so that MergeGoogleData, called
         // separately, can read saveString from the same instance.
-        GooglePlayServiceHandlerInstance = GooglePlayServicesObject.gameObject.GetComponent<GoogleServicesHandler>();
+        GooglePlayServiceHandlerInstance = GooglePlayServicesObject.GetComponent<GoogleServicesHandler>();
 
 		// Cloud data is only requested for a signed-in player. Otherwise the locally loaded values
 		// stand as they are.

@@ -120,7 +120,7 @@ public class LootChest : MonoBehaviour {
     // Opens the Loot Chest
     public void OpenLootChest() {
         // Instantiate the Loot List
-        InstantiatedLootList = Instantiate(Resources.Load("Prefabs/UI/LootList") as GameObject, transform.parent.transform);
+        InstantiatedLootList = Instantiate(Resources.Load("Prefabs/UI/LootList") as GameObject, transform.parent);
         // Instantiate the Loot Entry (if Experience)
         if(mobLootExperience > 0) {
             // Loot entries share one prefab. Child 0 holds the icon Image and child 1 holds the

@@ -43,9 +43,9 @@ public class MobData : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        mobDataObject = GameObject.Find("MobDataObject").gameObject;
-        player = GameObject.Find("Player").gameObject;
-        LevelBackground = GameObject.Find("LevelBackground").gameObject;
+        mobDataObject = GameObject.Find("MobDataObject");
+        player = GameObject.Find("Player");
+        LevelBackground = GameObject.Find("LevelBackground");
         ButtonsObject = GameObject.Find("ButtonFunctionsObject");
 
         CombatTextController.Initialize();
@@ -61,12 +61,12 @@ public class MobData : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (destruction == true)
+        if (destruction)
         {
             // The flag is cleared before the destroys so the chest is spawned once even if Update
             // runs again before the object goes away.
             destruction = false;
-            Destroy(BossHealthBar.gameObject);
+            Destroy(BossHealthBar);
             // The chest is spawned before this object is destroyed because SpawnLootChest reads
             // the loot fields and parents the chest to this object's parent.
             SpawnLootChest();
@@ -139,7 +139,7 @@ public class MobData : MonoBehaviour
         if (mobCurrentHealth > 0)
         {
             BossHealthBar.GetComponent<BossHealthBarScript>().DealDamage(player.GetComponent<PlayerData>().playerDamageSum);
-            CombatTextController.CreateCombatDamageText(player.GetComponent<PlayerData>().playerDamageSum.ToString(), this.gameObject.transform.parent.localPosition);
+            CombatTextController.CreateCombatDamageText(player.GetComponent<PlayerData>().playerDamageSum.ToString(), transform.parent.localPosition);
             // The hit animation starts only from idle, so rapid taps do not restart an animation
             // already playing.
             if (player.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName(skinDatabaseScript.FetchSkinById(GameData.EquippedSkin).Slug + "_Idle"))
@@ -156,7 +156,7 @@ public class MobData : MonoBehaviour
     }
     void SpawnLootChest(){
         // The chest is parented to the mob's parent so it outlives the mob.
-        InstantiatedLootChest = Instantiate(Resources.Load("Prefabs/UI/LootChest") as GameObject, transform.parent.transform);
+        InstantiatedLootChest = Instantiate(Resources.Load("Prefabs/UI/LootChest") as GameObject, transform.parent);
         
         InstantiatedLootChest.GetComponent<LootChest>().uncommonItemDatabaseID = mobUncommonLoot;
         InstantiatedLootChest.GetComponent<LootChest>().rareItemDatabaseID = mobRareLoot;
@@ -176,9 +176,9 @@ public class MobData : MonoBehaviour
     void SetBackground(){
         // Only Forest and Desert change the sprite; any other habitat leaves the current
         // background as it is.
-        if(mobDatabaseScript.GetComponent<MobDatabase>().FetchMobById(mobID).Habitat == "Forest"){
+        if(mobDatabaseScript.FetchMobById(mobID).Habitat == "Forest"){
             LevelBackground.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Sprites/Backgrounds/Background001");
-        }else if (mobDatabaseScript.GetComponent<MobDatabase>().FetchMobById(mobID).Habitat == "Desert"){
+        }else if (mobDatabaseScript.FetchMobById(mobID).Habitat == "Desert"){
             LevelBackground.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Sprites/Backgrounds/Background002");
 
         }

@@ -130,9 +130,9 @@ public partial class UIItemEntryData : MonoBehaviour
             {
                 // The previous entry's button must be relabelled "Equip" and rewired here, because
                 // only this entry's own button is updated further down.
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedSkin - 1).GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = "Equip";
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedSkin - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.RemoveAllListeners();
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedSkin - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(UISelectItem);
+                transform.parent.GetChild(GameData.EquippedSkin - 1).GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = "Equip";
+                transform.parent.GetChild(GameData.EquippedSkin - 1).GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.RemoveAllListeners();
+                transform.parent.GetChild(GameData.EquippedSkin - 1).GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(UISelectItem);
             }
 
             // This must be assigned before the avatar lines below, which read
@@ -173,9 +173,9 @@ public partial class UIItemEntryData : MonoBehaviour
         {
             if (GameData.EquippedHelmet != 0)
             {
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedHelmet - 1).GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = "Equip";
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedHelmet - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.RemoveAllListeners();
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedHelmet - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(UISelectItem);
+                transform.parent.GetChild(GameData.EquippedHelmet - 1).GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = "Equip";
+                transform.parent.GetChild(GameData.EquippedHelmet - 1).GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.RemoveAllListeners();
+                transform.parent.GetChild(GameData.EquippedHelmet - 1).GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(UISelectItem);
             }
 
             GameData.EquippedHelmet = ItemID;
@@ -201,9 +201,9 @@ public partial class UIItemEntryData : MonoBehaviour
         {
             if (GameData.EquippedWeapon != 0)
             {
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedWeapon - 1).GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = "Equip";
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedWeapon - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.RemoveAllListeners();
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedWeapon - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(UISelectItem);
+                transform.parent.GetChild(GameData.EquippedWeapon - 1).GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = "Equip";
+                transform.parent.GetChild(GameData.EquippedWeapon - 1).GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.RemoveAllListeners();
+                transform.parent.GetChild(GameData.EquippedWeapon - 1).GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(UISelectItem);
             }
 
             GameData.EquippedWeapon = ItemID;
@@ -228,9 +228,9 @@ public partial class UIItemEntryData : MonoBehaviour
         {
             if (GameData.EquippedArmor != 0)
             {
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedArmor - 1).GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = "Equip";
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedArmor - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.RemoveAllListeners();
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedArmor - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(UISelectItem);
+                transform.parent.GetChild(GameData.EquippedArmor - 1).GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = "Equip";
+                transform.parent.GetChild(GameData.EquippedArmor - 1).GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.RemoveAllListeners();
+                transform.parent.GetChild(GameData.EquippedArmor - 1).GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(UISelectItem);
             }
 
             GameData.EquippedArmor = ItemID;
@@ -255,9 +255,9 @@ public partial class UIItemEntryData : MonoBehaviour
         {
             if (GameData.EquippedShoes != 0)
             {
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedShoes - 1).GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = "Equip";
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedShoes - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.RemoveAllListeners();
-                transform.parent.gameObject.transform.GetChild(GameData.EquippedShoes - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(UISelectItem);
+                transform.parent.GetChild(GameData.EquippedShoes - 1).GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = "Equip";
+                transform.parent.GetChild(GameData.EquippedShoes - 1).GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.RemoveAllListeners();
+                transform.parent.GetChild(GameData.EquippedShoes - 1).GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(UISelectItem);
             }
 
             GameData.EquippedShoes = ItemID;

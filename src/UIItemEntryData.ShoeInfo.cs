@@ -17,8 +17,7 @@ public partial class UIItemEntryData : MonoBehaviour
         // GameObject.Find only returns active objects, so "UIShoeInformation" must stay active
         // while off screen. It is shown by moving it to (0, 0) in its parent, not by enabling it.
         // If it is inactive or renamed, Find returns null and the next line throws.
-        GameObject theShoeInfo = GameObject.Find("UIShoeInformation");
-        theShoeInfo.transform.localPosition = new Vector2(0f, 0f);
+        GameObject.Find("UIShoeInformation").transform.localPosition = new Vector2(0f, 0f);
         // Every path below is positional. Reordering, inserting or removing a child in the panel
         // hierarchy silently retargets these lookups, or makes GetChild throw when an index is out
         // of range. Child 0/0 is the title text.

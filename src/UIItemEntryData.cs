@@ -39,7 +39,7 @@ public partial class UIItemEntryData : MonoBehaviour
     void Start()
     {
         //Reference DataObject
-        Player = GameObject.Find("Player").gameObject;
+        Player = GameObject.Find("Player");
         // All item databases are expected as components on one object named ItemDataObject. Find
         // returns null when it is missing, and the GetComponent call then throws.
         itemDatabaseScript = GameObject.Find("ItemDataObject").GetComponent<ItemDatabase>();

@@ -48,7 +48,7 @@ public class UIMonsterEntryData : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        Player = GameObject.Find("Player").gameObject;
+        Player = GameObject.Find("Player");
         // Several databases share the "ItemDataObject" object, and mobs come from "MobDataObject".
         // Both objects must be active in the scene when Start runs, because GameObject.Find does
         // not find inactive objects.
@@ -277,12 +277,12 @@ public class UIMonsterEntryData : MonoBehaviour
             // The previous selection is found by sibling index actualMobID - 1, so entries under
             // this parent must be ordered by MonsterID starting at 1. An actualMobID of 0 means
             // nothing is selected yet, and this reset is skipped.
-            transform.parent.gameObject.transform.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = "Select";
-            transform.parent.gameObject.transform.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().interactable = true;
-            transform.parent.gameObject.transform.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.RemoveAllListeners();
+            transform.parent.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = "Select";
+            transform.parent.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().interactable = true;
+            transform.parent.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.RemoveAllListeners();
             // The listener is bound to the previous entry itself when it is added, so a click
             // selects that entry again.
-            transform.parent.gameObject.transform.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(transform.parent.gameObject.transform.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).gameObject.GetComponent<UIMonsterEntryData>().UISelectMonster);
+            transform.parent.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().onClick.AddListener(transform.parent.GetChild(Player.GetComponent<PlayerData>().actualMobID - 1).gameObject.GetComponent<UIMonsterEntryData>().UISelectMonster);
         }
 
         // GameData.SelectedMonster is set before SaveAllData is called.

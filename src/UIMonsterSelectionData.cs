@@ -49,8 +49,8 @@ public class UIMonsterSelectionData : MonoBehaviour
                 InstantiatedMonsterEntry.transform.GetChild(0).GetChild(0).GetComponent<Image>().sprite = Resources.Load<Sprite>("Sprites/Icons/Mobs/" + mobDatabaseScript.FetchMobById(i).Slug + "_Icon");
 		        InstantiatedMonsterEntry.transform.GetChild(0).GetChild(0).GetComponent<Image>().preserveAspect = true;
 
-                InstantiatedMonsterEntry.transform.GetChild(0).GetChild(1).GetComponent<Text>().text = (mobDatabaseScript.FetchMobById(i).Title);
-		        InstantiatedMonsterEntry.transform.GetChild(0).GetChild(1).GetComponent<Text>().text = (mobDatabaseScript.FetchMobById(i).Title);
+                InstantiatedMonsterEntry.transform.GetChild(0).GetChild(1).GetComponent<Text>().text = mobDatabaseScript.FetchMobById(i).Title;
+		        InstantiatedMonsterEntry.transform.GetChild(0).GetChild(1).GetComponent<Text>().text = mobDatabaseScript.FetchMobById(i).Title;
 
                 InstantiatedMonsterEntry.GetComponent<UIMonsterEntryData>().MonsterID = mobDatabaseScript.FetchMobById(i).ID;
                 InstantiatedMonsterEntry.GetComponent<UIMonsterEntryData>().MonsterTitle = mobDatabaseScript.FetchMobById(i).Title;
@@ -87,7 +87,7 @@ public class UIMonsterSelectionData : MonoBehaviour
 			    if (mobDatabaseScript.FetchMobById(i).CostMoney != 0)
 			    {
 				    InstantiatedMonsterEntry.transform.GetChild(0).GetChild(2).GetChild(1).gameObject.SetActive(true);
-				    InstantiatedMonsterEntry.transform.GetChild(0).GetChild(2).GetChild(1).GetChild(0).GetComponent<Text>().text = (mobDatabaseScript.FetchMobById(i).CostMoney.ToString());
+				    InstantiatedMonsterEntry.transform.GetChild(0).GetChild(2).GetChild(1).GetChild(0).GetComponent<Text>().text = mobDatabaseScript.FetchMobById(i).CostMoney.ToString();
 			    }
 			    else
 			    {
@@ -96,7 +96,7 @@ public class UIMonsterSelectionData : MonoBehaviour
 			    if (mobDatabaseScript.FetchMobById(i).CostDiamonds != 0)
 			    {
 				    InstantiatedMonsterEntry.transform.GetChild(0).GetChild(2).GetChild(2).gameObject.SetActive(true);
-				    InstantiatedMonsterEntry.transform.GetChild(0).GetChild(2).GetChild(2).GetChild(0).GetComponent<Text>().text = (mobDatabaseScript.FetchMobById(i).CostDiamonds.ToString());
+				    InstantiatedMonsterEntry.transform.GetChild(0).GetChild(2).GetChild(2).GetChild(0).GetComponent<Text>().text = mobDatabaseScript.FetchMobById(i).CostDiamonds.ToString();
 			    }
 			    else
 			    {
@@ -122,7 +122,7 @@ public class UIMonsterSelectionData : MonoBehaviour
 
         // The selected entry's select button is relabelled "Selected" and disabled. Two monsters
         // with the same Title would make this lookup ambiguous.
-        GameObject.Find(mobDatabaseScript.FetchMobById(GameData.SelectedMonster).Title).transform.GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = ("Selected");
+        GameObject.Find(mobDatabaseScript.FetchMobById(GameData.SelectedMonster).Title).transform.GetChild(0).GetChild(2).GetChild(3).GetChild(0).GetComponent<Text>().text = "Selected";
         GameObject.Find(mobDatabaseScript.FetchMobById(GameData.SelectedMonster).Title).transform.GetChild(0).GetChild(2).GetChild(3).GetComponent<Button>().interactable = false;
     }
 }

@@ -45,9 +45,9 @@ public class UIPlayerData : MonoBehaviour
 	{
 		UIPlayerName.GetComponent<Text>().text = GameData.PlayerName;
 
-		(EXPBar.transform.GetChild(1).GetChild(1)).GetComponent<Text>().text = "LV " + Player.GetComponent<PlayerData>().playerLevel.ToString();
-		(ZennyBar.transform.GetChild(1).GetComponent<Text>()).text = Player.GetComponent<PlayerData>().playerZenny.ToString();
-		(DiamondBar.transform.GetChild(1).GetComponent<Text>()).text = Player.GetComponent<PlayerData>().playerDiamonds.ToString();
+		EXPBar.transform.GetChild(1).GetChild(1).GetComponent<Text>().text = "LV " + Player.GetComponent<PlayerData>().playerLevel.ToString();
+		ZennyBar.transform.GetChild(1).GetComponent<Text>().text = Player.GetComponent<PlayerData>().playerZenny.ToString();
+		DiamondBar.transform.GetChild(1).GetComponent<Text>().text = Player.GetComponent<PlayerData>().playerDiamonds.ToString();
 
 		// The bar shows current experience divided by the Experience required for level
 		// playerLevel + 1; at the top level, which has no next record, it stays empty.

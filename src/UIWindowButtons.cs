@@ -55,119 +55,119 @@ public class UIWindowButtons : MonoBehaviour
 		{
 			// Hidden selection windows are parked to the right of the view; information, options
 			// and credits windows are parked above it.
-			MonsterSelectionWindow.gameObject.transform.localPosition = new Vector2(1500, 0);
+			MonsterSelectionWindow.transform.localPosition = new Vector2(1500, 0);
 		}
         if (WindowName == "MonsterInformation")
 		{
-			MonsterInformationWindow.gameObject.transform.localPosition = new Vector2(0, 2000);
+			MonsterInformationWindow.transform.localPosition = new Vector2(0, 2000);
 		}
         if (WindowName == "MonsterInformation & MonsterSelection")
 		{
-			MonsterSelectionWindow.gameObject.transform.localPosition = new Vector2(1500, 0);
-			MonsterInformationWindow.gameObject.transform.localPosition = new Vector2(0, 2000);
+			MonsterSelectionWindow.transform.localPosition = new Vector2(1500, 0);
+			MonsterInformationWindow.transform.localPosition = new Vector2(0, 2000);
 		}
         if (WindowName == "EquipmentWindow")
         {
-            EquipmentWindow.gameObject.transform.localPosition = new Vector2(3000, 0);
+            EquipmentWindow.transform.localPosition = new Vector2(3000, 0);
         }
         if (WindowName == "SkinSelection")
 		{
-			SkinSelectionWindow.gameObject.transform.localPosition = new Vector3(1500, 0, 0);
+			SkinSelectionWindow.transform.localPosition = new Vector3(1500, 0, 0);
 		}
         if (WindowName == "SkinSelection & EquipmentWindow")
 		{
-			EquipmentWindow.gameObject.transform.localPosition = new Vector2(3000, 0);
-			SkinSelectionWindow.gameObject.transform.localPosition = new Vector3(1500, 0, 0);
+			EquipmentWindow.transform.localPosition = new Vector2(3000, 0);
+			SkinSelectionWindow.transform.localPosition = new Vector3(1500, 0, 0);
 		}
         if (WindowName == "SkinInformation")
 		{
-			SkinInformation.gameObject.transform.localPosition = new Vector2(0, 2000);
+			SkinInformation.transform.localPosition = new Vector2(0, 2000);
 		}
         if (WindowName == "SkinInformation & SkinSelection & EquipmentWindow")
 		{
-			EquipmentWindow.gameObject.transform.localPosition = new Vector2(3000, 0);
-			SkinSelectionWindow.gameObject.transform.localPosition = new Vector3(1500, 0, 0);
-			SkinInformation.gameObject.transform.localPosition = new Vector2(0, 2000);
+			EquipmentWindow.transform.localPosition = new Vector2(3000, 0);
+			SkinSelectionWindow.transform.localPosition = new Vector3(1500, 0, 0);
+			SkinInformation.transform.localPosition = new Vector2(0, 2000);
 		}
         if (WindowName == "HelmetSelection")
 		{
-			HelmetSelectionWindow.gameObject.transform.localPosition = new Vector3(3000, 0, 0);
+			HelmetSelectionWindow.transform.localPosition = new Vector3(3000, 0, 0);
 		}
         if (WindowName == "HelmetSelection & EquipmentWindow")
 		{
-			EquipmentWindow.gameObject.transform.localPosition = new Vector2(3000, 0);
-			HelmetSelectionWindow.gameObject.transform.localPosition = new Vector3(3000, 0, 0);
+			EquipmentWindow.transform.localPosition = new Vector2(3000, 0);
+			HelmetSelectionWindow.transform.localPosition = new Vector3(3000, 0, 0);
 		}
         if (WindowName == "HelmetInformation")
 		{
-			HelmetInformation.gameObject.transform.localPosition = new Vector2(0, 2000);
+			HelmetInformation.transform.localPosition = new Vector2(0, 2000);
 		}
         if (WindowName == "HelmetInformation & HelmetSelection & EquipmentWindow")
 		{
-			EquipmentWindow.gameObject.transform.localPosition = new Vector2(3000, 0);
-			HelmetSelectionWindow.gameObject.transform.localPosition = new Vector3(3000, 0, 0);
-			HelmetInformation.gameObject.transform.localPosition = new Vector2(0, 2000);
+			EquipmentWindow.transform.localPosition = new Vector2(3000, 0);
+			HelmetSelectionWindow.transform.localPosition = new Vector3(3000, 0, 0);
+			HelmetInformation.transform.localPosition = new Vector2(0, 2000);
 		}
         if (WindowName == "WeaponSelection")
 		{
-			WeaponSelectionWindow.gameObject.transform.localPosition = new Vector3(4500, 0, 0);
+			WeaponSelectionWindow.transform.localPosition = new Vector3(4500, 0, 0);
 		}
         if (WindowName == "WeaponSelection & EquipmentWindow")
 		{
-			EquipmentWindow.gameObject.transform.localPosition = new Vector2(3000, 0);
-			WeaponSelectionWindow.gameObject.transform.localPosition = new Vector3(4500, 0, 0);
+			EquipmentWindow.transform.localPosition = new Vector2(3000, 0);
+			WeaponSelectionWindow.transform.localPosition = new Vector3(4500, 0, 0);
 		}
         if (WindowName == "WeaponInformation")
 		{
-			WeaponInformation.gameObject.transform.localPosition = new Vector2(0, 2000);
+			WeaponInformation.transform.localPosition = new Vector2(0, 2000);
 		}
         if (WindowName == "WeaponInformation & WeaponSelection & EquipmentWindow")
 		{
-			EquipmentWindow.gameObject.transform.localPosition = new Vector2(3000, 0);
-			WeaponSelectionWindow.gameObject.transform.localPosition = new Vector3(4500, 0, 0);
-			WeaponInformation.gameObject.transform.localPosition = new Vector2(0, 2000);
+			EquipmentWindow.transform.localPosition = new Vector2(3000, 0);
+			WeaponSelectionWindow.transform.localPosition = new Vector3(4500, 0, 0);
+			WeaponInformation.transform.localPosition = new Vector2(0, 2000);
 		}
         if (WindowName == "ArmorSelection")
 		{
-			ArmorSelectionWindow.gameObject.transform.localPosition = new Vector3(6000, 0, 0);
+			ArmorSelectionWindow.transform.localPosition = new Vector3(6000, 0, 0);
 		}
         if (WindowName == "ArmorSelection & EquipmentWindow")
 		{
-			EquipmentWindow.gameObject.transform.localPosition = new Vector2(3000, 0);
-			ArmorSelectionWindow.gameObject.transform.localPosition = new Vector3(6000, 0, 0);
+			EquipmentWindow.transform.localPosition = new Vector2(3000, 0);
+			ArmorSelectionWindow.transform.localPosition = new Vector3(6000, 0, 0);
 		}
         if (WindowName == "ArmorInformation")
 		{
-			ArmorInformation.gameObject.transform.localPosition = new Vector2(0, 2000);
+			ArmorInformation.transform.localPosition = new Vector2(0, 2000);
 		}
         if (WindowName == "ArmorInformation & ArmorSelection & EquipmentWindow")
 		{
-			EquipmentWindow.gameObject.transform.localPosition = new Vector2(3000, 0);
-			ArmorSelectionWindow.gameObject.transform.localPosition = new Vector3(6000, 0, 0);
-			ArmorInformation.gameObject.transform.localPosition = new Vector2(0, 2000);
+			EquipmentWindow.transform.localPosition = new Vector2(3000, 0);
+			ArmorSelectionWindow.transform.localPosition = new Vector3(6000, 0, 0);
+			ArmorInformation.transform.localPosition = new Vector2(0, 2000);
 		}
         if (WindowName == "ShoeSelection")
 		{
-			ShoeSelectionWindow.gameObject.transform.localPosition = new Vector3(7500, 0, 0);
+			ShoeSelectionWindow.transform.localPosition = new Vector3(7500, 0, 0);
 		}
         if (WindowName == "ShoeSelection & EquipmentWindow")
 		{
-			EquipmentWindow.gameObject.transform.localPosition = new Vector2(3000, 0);
-			ShoeSelectionWindow.gameObject.transform.localPosition = new Vector3(7500, 0, 0);
+			EquipmentWindow.transform.localPosition = new Vector2(3000, 0);
+			ShoeSelectionWindow.transform.localPosition = new Vector3(7500, 0, 0);
 		}
         if (WindowName == "ShoeInformation")
 		{
-			ShoeInformation.gameObject.transform.localPosition = new Vector2(0, 2000);
+			ShoeInformation.transform.localPosition = new Vector2(0, 2000);
 		}
         if (WindowName == "ShoeInformation & ShoeSelection & EquipmentWindow")
 		{
-			EquipmentWindow.gameObject.transform.localPosition = new Vector2(3000, 0);
-			ShoeSelectionWindow.gameObject.transform.localPosition = new Vector3(7500, 0, 0);
-			ShoeInformation.gameObject.transform.localPosition = new Vector2(0, 2000);
+			EquipmentWindow.transform.localPosition = new Vector2(3000, 0);
+			ShoeSelectionWindow.transform.localPosition = new Vector3(7500, 0, 0);
+			ShoeInformation.transform.localPosition = new Vector2(0, 2000);
 		}
         if (WindowName == "OptionsWindow")
         {
-            OptionsWindow.gameObject.transform.localPosition = new Vector2(0, 2000);
+            OptionsWindow.transform.localPosition = new Vector2(0, 2000);
             // Volumes are saved only when the options window is hidden through this case.
             PlayerPrefs.SetFloat("BGM_VOLUME", BGMSlider.value);
             PlayerPrefs.SetFloat("FX_VOLUME", FXSlider.value);
@@ -180,7 +180,7 @@ public class UIWindowButtons : MonoBehaviour
         }
         if (WindowName == "CreditsWindow")
         {
-            CreditsWindow.gameObject.transform.localPosition = new Vector2(0, 4000);
+            CreditsWindow.transform.localPosition = new Vector2(0, 4000);
             if (SceneManager.GetActiveScene().buildIndex == 0)
             {
                 StartScreenUI.SetActive(true);
@@ -195,35 +195,35 @@ public class UIWindowButtons : MonoBehaviour
 	{
         if (WindowName == "MonsterSelection")
 		{
-			MonsterSelectionWindow.gameObject.transform.localPosition = new Vector2(0, 0);
+			MonsterSelectionWindow.transform.localPosition = new Vector2(0, 0);
 		}
         if (WindowName == "EquipmentWindow")
 		{
-			EquipmentWindow.gameObject.transform.localPosition = new Vector2(0, 0);
+			EquipmentWindow.transform.localPosition = new Vector2(0, 0);
 		}
         if (WindowName == "SkinSelection")
 		{
-			SkinSelectionWindow.gameObject.transform.localPosition = new Vector3(0, 0, -5);
+			SkinSelectionWindow.transform.localPosition = new Vector3(0, 0, -5);
 		}
         if (WindowName == "HelmetSelection")
 		{
-			HelmetSelectionWindow.gameObject.transform.localPosition = new Vector3(0, 0, -5);
+			HelmetSelectionWindow.transform.localPosition = new Vector3(0, 0, -5);
 		}
         if (WindowName == "WeaponSelection")
 		{
-			WeaponSelectionWindow.gameObject.transform.localPosition = new Vector3(0, 0, -5);
+			WeaponSelectionWindow.transform.localPosition = new Vector3(0, 0, -5);
 		}
         if (WindowName == "ArmorSelection")
 		{
-			ArmorSelectionWindow.gameObject.transform.localPosition = new Vector3(0, 0, -5);
+			ArmorSelectionWindow.transform.localPosition = new Vector3(0, 0, -5);
 		}
         if (WindowName == "ShoeSelection")
 		{
-			ShoeSelectionWindow.gameObject.transform.localPosition = new Vector3(0, 0, -5);
+			ShoeSelectionWindow.transform.localPosition = new Vector3(0, 0, -5);
 		}
         if (WindowName == "OptionsWindow")
         {
-            OptionsWindow.gameObject.transform.localPosition = new Vector3(0, 0, -5);
+            OptionsWindow.transform.localPosition = new Vector3(0, 0, -5);
             if (SceneManager.GetActiveScene().buildIndex == 0)
             {
                 StartScreenUI.SetActive(false);
@@ -231,7 +231,7 @@ public class UIWindowButtons : MonoBehaviour
         }
         if (WindowName == "CreditsWindow")
         {
-            CreditsWindow.gameObject.transform.localPosition = new Vector3(0, 0, -5);
+            CreditsWindow.transform.localPosition = new Vector3(0, 0, -5);
             if (SceneManager.GetActiveScene().buildIndex == 0)
             {
                 StartScreenUI.SetActive(false);
