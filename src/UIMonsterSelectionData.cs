@@ -50,7 +50,6 @@ public class UIMonsterSelectionData : MonoBehaviour
 		        InstantiatedMonsterEntry.transform.GetChild(0).GetChild(0).GetComponent<Image>().preserveAspect = true;
 
                 InstantiatedMonsterEntry.transform.GetChild(0).GetChild(1).GetComponent<Text>().text = mobDatabaseScript.FetchMobById(i).Title;
-		        InstantiatedMonsterEntry.transform.GetChild(0).GetChild(1).GetComponent<Text>().text = mobDatabaseScript.FetchMobById(i).Title;
 
                 InstantiatedMonsterEntry.GetComponent<UIMonsterEntryData>().MonsterID = mobDatabaseScript.FetchMobById(i).ID;
                 InstantiatedMonsterEntry.GetComponent<UIMonsterEntryData>().MonsterTitle = mobDatabaseScript.FetchMobById(i).Title;

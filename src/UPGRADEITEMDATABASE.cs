@@ -34,11 +34,7 @@ public class UpgradeItemDatabase : MonoBehaviour {
 		}
 	}
 
-	/// <summary>
-	/// This field holds the upgrade item count, despite its name; code elsewhere refers to it by
-	/// this name.
-	/// </summary>
-	public int helmetDataAmount;
+	public int upgradeItemDataAmount;
 
 	private List<UpgradeItemData> upgradeItemDatabase = new List<UpgradeItemData>();
 
@@ -48,7 +44,7 @@ public class UpgradeItemDatabase : MonoBehaviour {
 		string jsonString = upgradeItemDatabase.ToString();
 		upgradeItemData = JsonMapper.ToObject(jsonString);
 		// Taken from the raw JSON before the list is built.
-		helmetDataAmount = upgradeItemData.Count;
+		upgradeItemDataAmount = upgradeItemData.Count;
 		ConstructUpgradeItemDatabase();
 
 	}
