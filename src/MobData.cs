@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-using TouchPhase = UnityEngine.TouchPhase;
-
 public class MobData : MonoBehaviour
 {
     public int mobID;

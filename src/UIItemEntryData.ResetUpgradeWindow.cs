@@ -1,9 +1,7 @@
 using UnityEngine;
 using LitJson;
-using ControlFreak2;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using UnityEngine.Assertions.Must;
 
 public partial class UIItemEntryData : MonoBehaviour
 {
